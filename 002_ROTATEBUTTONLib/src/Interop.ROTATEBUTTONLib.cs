@@ -204,6 +204,33 @@ namespace ROTATEBUTTONLib {
             }
         }
 
+        event _DRotateButtonEvents_RotateVeerEventHandler _DRotateButtonEvents_Event.RotateVeer {
+            add {
+                this.add_RotateVeer(value);
+            }
+            remove {
+                this.remove_RotateVeer(value);
+            }
+        }
+
+        event _DRotateButtonEvents_RotateReverEventHandler _DRotateButtonEvents_Event.RotateRever {
+            add {
+                this.add_RotateRever(value);
+            }
+            remove {
+                this.remove_RotateRever(value);
+            }
+        }
+
+        event _DRotateButtonEvents_PushEventHandler _DRotateButtonEvents_Event.Push {
+            add {
+                this.add_Push(value);
+            }
+            remove {
+                this.remove_Push(value);
+            }
+        }
+
         public _DRotateButtonEvents_EventProvider(object container) :
                 base() {
             // The cast throws InvalidCastException if container is not a connection point

@@ -15,6 +15,12 @@ namespace ROTATEBUTTONLib
     [ComSourceInterfaces("ROTATEBUTTONLib._DRotateButtonEvents\0\0")]
     public class RotateButtonClass : _DRotateButton, RotateButton, _DRotateButtonEvents_Event
     {
+        public virtual extern event _DRotateButtonEvents_RotateVeerEventHandler RotateVeer;
+
+        public virtual extern event _DRotateButtonEvents_RotateReverEventHandler RotateRever;
+
+        public virtual extern event _DRotateButtonEvents_PushEventHandler Push;
+
         /// <summary>
         /// DISPID -552 is the standard ActiveX about-box identifier.
         /// </summary>
