@@ -65,5 +65,17 @@ namespace RotateButtonTests
             this.control.FirePush();
             Assert.Equal(new[] { 3, 1, 0 }, counts);
         }
+
+        [Fact]
+        public void DisposeUnadvisesEverySink()
+        {
+            int[] counts = new int[2];
+            this.events.RotateVeer += () => counts[0]++;
+            this.events.Push += () => counts[1]++;
+            ((System.IDisposable)(this.events)).Dispose();
+            this.control.FireRotateVeer();
+            this.control.FirePush();
+            Assert.Equal(new[] { 0, 0 }, counts);
+        }
     }
 }
