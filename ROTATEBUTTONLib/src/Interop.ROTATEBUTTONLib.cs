@@ -15,27 +15,11 @@ namespace ROTATEBUTTONLib {
 
         private void Init() {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint pLocalConnectionPoint = null;
-            System.Guid tmpguid = new System.Guid(new byte[] {
-                        33,
-                        75,
-                        109,
-                        177,
-                        160,
-                        78,
-                        138,
-                        73,
-                        173,
-                        100,
-                        111,
-                        136,
-                        78,
-                        21,
-                        35,
-                        87});
+            System.Guid tmpguid = typeof(_DRotateButtonEvents).GUID;
             // A failing HRESULT here surfaces as an exception, so m_ConnectionPoint stays null and
             // the next add calls Init again.
             m_ConnectionPointContainer.FindConnectionPoint(ref tmpguid, out pLocalConnectionPoint);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pLocalConnectionPoint));
+            m_ConnectionPoint = pLocalConnectionPoint;
             // A fresh list is made on each Init because the last removal sets it to null.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
