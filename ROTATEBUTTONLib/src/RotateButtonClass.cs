@@ -2,7 +2,6 @@ namespace ROTATEBUTTONLib
 {
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
-    using ROTATEBUTTONLib;
 
     /// <summary>
     /// Runtime-callable wrapper for the control's coclass; the GUID must match the registered
@@ -26,5 +25,6 @@ namespace ROTATEBUTTONLib
         /// </summary>
         [DispId(-552)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
-		public virtual extern void AboutBox();}
+        public virtual extern void AboutBox();
+    }
 }

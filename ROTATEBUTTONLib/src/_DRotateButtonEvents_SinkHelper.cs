@@ -2,7 +2,6 @@ namespace ROTATEBUTTONLib
 {
     using System.Runtime.InteropServices;
     using System.Runtime.CompilerServices;
-    using ROTATEBUTTONLib;
 
     /// <summary>
     /// Receives the control's dispatch calls and forwards each one to the single handler stored for
