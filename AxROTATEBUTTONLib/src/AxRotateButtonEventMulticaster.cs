@@ -27,10 +27,9 @@ namespace AxROTATEBUTTONLib
         /// </summary>
         public virtual void RotateVeer()
         {
-            global::System.EventArgs e =  new global::System.EventArgs();
             // Handlers get the wrapper control as sender, not this sink, so they see the control
             // they subscribed to.
-            this.parent.RaiseOnRotateVeer(this.parent, e);
+            this.parent.RaiseOnRotateVeer(this.parent, new global::System.EventArgs());
         }
         
         /// <summary>
@@ -39,8 +38,7 @@ namespace AxROTATEBUTTONLib
         public virtual void RotateRever()
         {
             // Same forwarding rule as above, with fresh empty arguments per call.
-            global::System.EventArgs e =  new global::System.EventArgs();
-            this.parent.RaiseOnRotateRever(this.parent, e);
+            this.parent.RaiseOnRotateRever(this.parent, new global::System.EventArgs());
         }
         
         /// <summary>
@@ -48,8 +46,7 @@ namespace AxROTATEBUTTONLib
         /// </summary>
         public virtual void Push()
         {
-            global::System.EventArgs e =  new global::System.EventArgs();
-            this.parent.RaiseOnPush(this.parent, e);
+            this.parent.RaiseOnPush(this.parent, new global::System.EventArgs());
         }
     }
 }
